@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members and only exists as an attachable component.
+/// </summary>
+public class sesmantigi : MonoBehaviour {
+
+
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class startbutonscript : MonoBehaviour {
+	 public AudioClip Pickup_Coin;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	public void OnMouseDown()
+	{
+		if(PlayerPrefs.GetString("sfx","ON")=="ON"){
+		audio.PlayOneShot (Pickup_Coin);
+		}
+	}
+	
+	/// <summary>
+	/// Loads the loading scene on release; the click sound starts on press.
+	/// </summary>
+	public void OnMouseUp()
+	{
+	Application.LoadLevel("loading");
+	}
+}
