@@ -169,6 +169,8 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => SetString(key, value.ToString());
 
+        public static void DeleteKey(string key) => Prefs.Remove(key);
+
         public static void Save() => File.WriteAllLines(file, Prefs.Select(p => p.Key + "=" + p.Value));
     }
 
