@@ -94,6 +94,7 @@ public static class oyun
 			case "loading":
 				kamera.AddComponent<oyundilinit>().a = Label("title", "SCORE");
 				oyunmantık mantık = kamera.AddComponent<oyunmantık>();
+				kamera.AddComponent<puanmantigi>();
 				GameObject screen = new GameObject("screen");
 				screen.AddComponent<yercekimidegistir>().kamera = mantık.kamera = kamera;
 				mantık.gravito = screen;

@@ -32,6 +32,9 @@ public class logüç : MonoBehaviour
             gravito.GetComponent<yercekimidegistir>().yerçekimiters = false;
 			CancelInvoke("mef");
             kamera.GetComponent<oyunmantık>().oyunbaşladı = false;
+			// The run's score becomes the high score when it beats the saved one.
+			skord = kamera.GetComponent<oyunmantık>().skord;
+			kamera.GetComponent<puanmantigi>().SkorKaydet(skord);
 			// The first reload comes 6 seconds after the crash.
 			InvokeRepeating("res",6.0f,6.0f);
         }

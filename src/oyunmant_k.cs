@@ -76,9 +76,9 @@ public class oyunmantık : MonoBehaviour
     {
         if (oyunbaşladı)
         {
-            // The label shows the value before the increment, so it is one behind skord.
-            skor.text = skord.ToString(); 
+            // The label shows the count after the increment, so it equals skord.
             skord = skord + 1; 
+            skor.text = skord.ToString(); 
         }
     }
 }

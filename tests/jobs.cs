@@ -102,4 +102,14 @@ public class jobs
 		Assert.StartsWith("Gravito2D ", Play("click start", "escape"));
 		Assert.DoesNotContain("sound: müzik", output.ToString());
 	}
+
+	[Fact]
+	public void RunScoreBecomesTheHighScoreOnlyWhenItBeatsIt()
+	{
+		PlayerPrefs.SetInt("highscore", 0);
+		string score = Play("click start", "wait 2", "click screen", "hit").Split("skor=")[1];
+		oyun.Do("wait 7");
+		Assert.EndsWith("skor=" + score, oyun.Show());
+		Assert.EndsWith("skor=" + score, Play("click start", "wait 1", "hit", "wait 7"));
+	}
 }
