@@ -125,7 +125,7 @@ public static class oyun
 				kamera.AddComponent<submenu>();
 				suredilinit sure = kamera.AddComponent<suredilinit>();
 				sure.a = Label("question", "ARE YOU SURE ?");
-				sure.b = Label("reset", "RESET");
+				sure.b = LabelOf(Button<resetonay>("reset", "RESET"));
 				sure.c = LabelOf(Button<Ayarbutonscript>("back", "BACK"));
 				break;
 			case "help":

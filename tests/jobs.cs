@@ -112,4 +112,18 @@ public class jobs
 		Assert.EndsWith("skor=" + score, oyun.Show());
 		Assert.EndsWith("skor=" + score, Play("click start", "wait 1", "hit", "wait 7"));
 	}
+
+	[Fact]
+	public void ResetDeletesOnlyTheHighScoreAndBackKeepsIt()
+	{
+		PlayerPrefs.SetString("dil", "en");
+		PlayerPrefs.SetString("müzik", "OFF");
+		PlayerPrefs.SetInt("highscore", 5);
+		Assert.Equal("ayarlarsure question=ARE YOU SURE ? reset=RESET back=BACK", Play("click settings", "click reset"));
+		Assert.StartsWith("ayarlar ", Play("click settings", "click reset", "click back"));
+		Assert.EndsWith("skor=5", Play());
+		Assert.StartsWith("ayarlar ", Play("click settings", "click reset", "click reset"));
+		Assert.EndsWith("skor=0", Play());
+		Assert.Equal("OFF", PlayerPrefs.GetString("müzik"));
+	}
 }
