@@ -9,11 +9,13 @@ public class oyunmantık : MonoBehaviour
     public TextMesh skor;
     public int skord;
     public bool oyunbaşladı;
-	private oyunlogic mantık = Camera.main.GetComponent<oyunlogic>();
-	public GameObject glitchspawner = new GameObject("boss");
+	private oyunlogic mantık;
+	public GameObject glitchspawner;
 
     void Start()
     {
+		mantık = Camera.main.GetComponent<oyunlogic>();
+		glitchspawner = new GameObject("boss");
         // The integer Range excludes the upper bound, so playlist is 0, 1 or 2, one per track.
         playlist = UnityEngine.Random.Range(0,3);
 		if(PlayerPrefs.GetString("müzik","ON") == "ON")

@@ -4,10 +4,11 @@ public class yercekimidegistir : MonoBehaviour
 {
     public GameObject kamera;
     public bool yerçekimiters = false;
-    public Vector2 gravity = Physics2D.gravity;
+    public Vector2 gravity;
 
     void Start()
     {
+        gravity = Physics2D.gravity;
         OnMouseUp();
     }
 

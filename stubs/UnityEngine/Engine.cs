@@ -23,6 +23,7 @@ namespace UnityEngine
 
         public GameObject(string name)
         {
+            Engine.NotInConstructor();
             this.name = name;
             Engine.scene.Add(this);
         }
@@ -31,7 +32,10 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T { gameObject = this };
+            T component;
+            try { Engine.constructing = true; component = new T(); }
+            finally { Engine.constructing = false; }
+            component.gameObject = this;
             components.Add(component);
             return component;
         }
@@ -72,7 +76,14 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+        public static Camera main
+        {
+            get
+            {
+                Engine.NotInConstructor();
+                return GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+            }
+        }
     }
 
     public class AudioClip : Object { }
@@ -181,6 +192,14 @@ namespace UnityEngine
         public const int frameMilliseconds = 20;
         public static List<GameObject> scene = new List<GameObject>();
         internal static long time;
+        internal static bool constructing;
+
+        // As the engine does, a component's constructor and field initializers may not create
+        // objects or look up the camera: that belongs in Start.
+        internal static void NotInConstructor()
+        {
+            if (constructing) throw new InvalidOperationException("not allowed in a component's constructor or field initializer; use Start");
+        }
 
         public static void Frame(KeyCode? released = null)
         {
