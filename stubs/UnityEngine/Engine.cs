@@ -40,7 +40,11 @@ namespace UnityEngine
             return component;
         }
 
-        public static GameObject FindWithTag(string tag) => Engine.scene.FirstOrDefault(g => g.tag == tag);
+        public static GameObject FindWithTag(string tag)
+        {
+            Engine.NotInConstructor();
+            return Engine.scene.FirstOrDefault(g => g.tag == tag);
+        }
 
         // Calls the method of that name, private ones too, on each component that has it.
         public void SendMessage(string methodName, object value = null)
@@ -76,14 +80,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main
-        {
-            get
-            {
-                Engine.NotInConstructor();
-                return GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
-            }
-        }
+        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
     }
 
     public class AudioClip : Object { }
@@ -195,7 +192,7 @@ namespace UnityEngine
         internal static bool constructing;
 
         // As the engine does, a component's constructor and field initializers may not create
-        // objects or look up the camera: that belongs in Start.
+        // objects or find them by tag (Camera.main among them): that belongs in Start.
         internal static void NotInConstructor()
         {
             if (constructing) throw new InvalidOperationException("not allowed in a component's constructor or field initializer; use Start");
