@@ -14,7 +14,6 @@ public class puanmantigi : MonoBehaviour {
 
     public int SkorVer()
     {
-        int highscore = PlayerPrefs.GetInt("highscore", 0);
-        return highscore;
+        return PlayerPrefs.GetInt("highscore", 0);
     }
 }

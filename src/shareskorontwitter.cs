@@ -20,13 +20,13 @@ public class shareskorontwitter : MonoBehaviour
         if (PlayerPrefs.GetString("dil") == "tr")
         {
             Application.OpenURL(TWITTER_ADDRESS +
-                     "?text=" + WWW.EscapeURL("#Gravito 'da skorum ") + skor.text.ToString() + " - Gravito'yu Google Play Store'da deneyin! http://goo.gl/iQLkCE " +
+                     "?text=" + WWW.EscapeURL("#Gravito 'da skorum ") + skor.text + " - Gravito'yu Google Play Store'da deneyin! http://goo.gl/iQLkCE " +
                      "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
         }
         if (PlayerPrefs.GetString("dil") == "en")
         {
             Application.OpenURL(TWITTER_ADDRESS +
-                     "?text=" + WWW.EscapeURL("My score in #Gravito is ") + skor.text.ToString() + " - Try Gravito on Google Play Store! http://goo.gl/iQLkCE " +
+                     "?text=" + WWW.EscapeURL("My score in #Gravito is ") + skor.text + " - Try Gravito on Google Play Store! http://goo.gl/iQLkCE " +
                      "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
         }
     }
