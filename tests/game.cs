@@ -5,7 +5,7 @@ using Xunit;
 
 // Each test types commands through the example, as the program does. The engine's scene and
 // PlayerPrefs are static, so all tests stand in this one class and run one at a time.
-public class jobs
+public class game
 {
 	readonly StringWriter output = new StringWriter();
 
